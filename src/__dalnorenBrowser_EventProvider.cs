@@ -103,6 +103,12 @@ namespace galbeTix
 				} 
 			}
 		}
+
+		event __dalnorenBrowser_HTMLClickEventHandler __dalnorenBrowser_Event.HTMLClick
+		{
+			add { add_HTMLClick(value); }
+			remove { remove_HTMLClick(value); }
+		}
 		#endregion
 
 		#region HTMLRightClick
@@ -157,6 +163,12 @@ namespace galbeTix
 					}
 				} 
 			}
+		}
+
+		event __dalnorenBrowser_HTMLRightClickEventHandler __dalnorenBrowser_Event.HTMLRightClick
+		{
+			add { add_HTMLRightClick(value); }
+			remove { remove_HTMLRightClick(value); }
 		}
 		#endregion
 	
@@ -213,6 +225,12 @@ namespace galbeTix
 				} 
 			}
 		}
+
+		event __dalnorenBrowser_CustomMenuClickEventHandler __dalnorenBrowser_Event.CustomMenuClick
+		{
+			add { add_CustomMenuClick(value); }
+			remove { remove_CustomMenuClick(value); }
+		}
 		#endregion
 
 		#region CustomMenuBeforeClick
@@ -267,6 +285,12 @@ namespace galbeTix
 					}
 				} 
 			}
+		}
+
+		event __dalnorenBrowser_CustomMenuBeforeClickEventHandler __dalnorenBrowser_Event.CustomMenuBeforeClick
+		{
+			add { add_CustomMenuBeforeClick(value); }
+			remove { remove_CustomMenuBeforeClick(value); }
 		}
 		#endregion
 
@@ -323,6 +347,12 @@ namespace galbeTix
 				} 
 			}
 		}
+
+		event __dalnorenBrowser_ClipboardCopyCompletedEventHandler __dalnorenBrowser_Event.ClipboardCopyCompleted
+		{
+			add { add_ClipboardCopyCompleted(value); }
+			remove { remove_ClipboardCopyCompleted(value); }
+		}
 		#endregion
 
 		#region ClipboardCopyBeforeBegin
@@ -377,6 +407,12 @@ namespace galbeTix
 					}
 				} 
 			}
+		}
+
+		event __dalnorenBrowser_ClipboardCopyBeforeBeginEventHandler __dalnorenBrowser_Event.ClipboardCopyBeforeBegin
+		{
+			add { add_ClipboardCopyBeforeBegin(value); }
+			remove { remove_ClipboardCopyBeforeBegin(value); }
 		}
 		#endregion
 
@@ -433,6 +469,12 @@ namespace galbeTix
 				} 
 			}
 		}
+
+		event __dalnorenBrowser_ViewerErrorEventHandler __dalnorenBrowser_Event.ViewerError
+		{
+			add { add_ViewerError(value); }
+			remove { remove_ViewerError(value); }
+		}
 		#endregion
 
 		#region Focus
@@ -488,7 +530,37 @@ namespace galbeTix
 				} 
 			}
 		}
+
+		event __dalnorenBrowser_FocusEventHandler __dalnorenBrowser_Event.Focus
+		{
+			add { add_Focus(value); }
+			remove { remove_Focus(value); }
+		}
 		#endregion
+
+		/// <summary>
+		/// Unadvises every listed sink and releases the connection point, leaving the fields as the
+		/// last remove does, so that a later add runs Init again.
+		/// </summary>
+		public void Finalize()
+		{
+			lock(this)
+			{
+				if (m_ConnectionPoint == null)
+					return;
+
+				int nSinkHelpers = m_aEventSinkHelpers.Count;
+				for (int nSinkHelper = 0; nSinkHelper < nSinkHelpers; nSinkHelper++)
+				{
+					__dalnorenBrowser_SinkHelper aSinkHelper = (__dalnorenBrowser_SinkHelper)
+						m_aEventSinkHelpers[nSinkHelper];
+					m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
+				}
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 
 		public __dalnorenBrowser_EventProvider(object aContainer)
 		{

@@ -41,5 +41,13 @@ namespace galbeTix
         /// </summary>
         [DispId(0x6003007D)]
         public virtual extern void setLicenceKey([In, Out, MarshalAs(UnmanagedType.BStr)] ref string LicKey);
+        public virtual extern event __dalnorenBrowser_HTMLClickEventHandler HTMLClick;
+        public virtual extern event __dalnorenBrowser_HTMLRightClickEventHandler HTMLRightClick;
+        public virtual extern event __dalnorenBrowser_CustomMenuClickEventHandler CustomMenuClick;
+        public virtual extern event __dalnorenBrowser_CustomMenuBeforeClickEventHandler CustomMenuBeforeClick;
+        public virtual extern event __dalnorenBrowser_ClipboardCopyCompletedEventHandler ClipboardCopyCompleted;
+        public virtual extern event __dalnorenBrowser_ClipboardCopyBeforeBeginEventHandler ClipboardCopyBeforeBegin;
+        public virtual extern event __dalnorenBrowser_ViewerErrorEventHandler ViewerError;
+        public virtual extern event __dalnorenBrowser_FocusEventHandler Focus;
     }
 }

@@ -61,6 +61,18 @@ namespace galbeTix
 		void setLicenceKey([In][Out][MarshalAsAttribute(UnmanagedType.BStr)] ref string LicKey);
 	}
 
+	/// <summary>
+	/// The coclass interface: its GUID is that of the default interface _dalnorenBrowser, and
+	/// new dalnorenBrowser() creates a dalnorenBrowserClass.
+	/// </summary>
+	[ComImport()]
+	[Guid("4BDCDE18-45D0-49EE-AD31-C6AA8840FD38")]
+	[CoClass(typeof(dalnorenBrowserClass))]
+	public interface dalnorenBrowser
+		: _dalnorenBrowser, __dalnorenBrowser_Event
+	{
+	}
+
 	#region Event Interfaces
 
 	[ComVisible(false)]
@@ -130,6 +142,25 @@ namespace galbeTix
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(7)]
 		void Focus();
+	}
+
+	/// <summary>
+	/// The .NET side of __dalnorenBrowser: the runtime creates the provider named here for a
+	/// control, and the provider advises one sink for each handler added.
+	/// </summary>
+	[ComEventInterface(typeof(__dalnorenBrowser), typeof(__dalnorenBrowser_EventProvider))]
+	[ComVisible(false)]
+	[TypeLibType(16)]
+	public interface __dalnorenBrowser_Event
+	{
+		event __dalnorenBrowser_HTMLClickEventHandler HTMLClick;
+		event __dalnorenBrowser_HTMLRightClickEventHandler HTMLRightClick;
+		event __dalnorenBrowser_CustomMenuClickEventHandler CustomMenuClick;
+		event __dalnorenBrowser_CustomMenuBeforeClickEventHandler CustomMenuBeforeClick;
+		event __dalnorenBrowser_ClipboardCopyCompletedEventHandler ClipboardCopyCompleted;
+		event __dalnorenBrowser_ClipboardCopyBeforeBeginEventHandler ClipboardCopyBeforeBegin;
+		event __dalnorenBrowser_ViewerErrorEventHandler ViewerError;
+		event __dalnorenBrowser_FocusEventHandler Focus;
 	}
 	#endregion
 
