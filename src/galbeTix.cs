@@ -207,11 +207,11 @@ namespace galbeTix
 		/// <summary>
 		/// Arguments are passed on by reference so edits made by the delegate reach the viewer.
 		/// </summary>
-		public void CustomMenuClick(ref string a, ref short b, ref bool c, ref bool d)
+		public void CustomMenuClick(ref string Name, ref short Index, ref bool Checked, ref bool Enabled)
 		{
 			if (m_CustomMenuClickDelegate != null)
 			{
-				m_CustomMenuClickDelegate(ref a, ref b, ref c, ref d);
+				m_CustomMenuClickDelegate(ref Name, ref Index, ref Checked, ref Enabled);
 				return;
 			}
 		}
@@ -225,11 +225,11 @@ namespace galbeTix
 			}
 		}
 
-		public void ClipboardCopyCompleted(ref br_Format a)
+		public void ClipboardCopyCompleted(ref br_Format Clip_Format)
 		{
 			if (m_ClipboardCopyCompletedDelegate != null)
 			{
-				m_ClipboardCopyCompletedDelegate(ref a);
+				m_ClipboardCopyCompletedDelegate(ref Clip_Format);
 				return;
 			}
 		}
@@ -246,11 +246,11 @@ namespace galbeTix
 		/// <summary>
 		/// errNo and errDesc may be rewritten by the handler before they return to the viewer.
 		/// </summary>
-		public void ViewerError(ref int a, ref string b)
+		public void ViewerError(ref int errNo, ref string errDesc)
 		{
 			if (m_ViewerErrorDelegate != null)
 			{
-				m_ViewerErrorDelegate(ref a, ref b);
+				m_ViewerErrorDelegate(ref errNo, ref errDesc);
 				return;
 			}
 		}
