@@ -4,11 +4,11 @@ namespace galbeTix
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flag 0x20 marks this coclass as a control. ClassInterface 0 (None) means callers reach it
+    /// FControl marks this coclass as a control. ClassInterfaceType.None means callers reach it
     /// only through the listed interfaces. The event source name ends in a double null because
     /// ComSourceInterfaces takes a null-separated list.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x20), Guid("1394D046-2706-4EA6-9587-C4DB8638F56C"), ClassInterface((short) 0), ComSourceInterfaces("galbeTix.__dalnorenBrowser\0\0")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FControl), Guid("1394D046-2706-4EA6-9587-C4DB8638F56C"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("galbeTix.__dalnorenBrowser\0\0")]
     public class dalnorenBrowserClass : _dalnorenBrowser, dalnorenBrowser, __dalnorenBrowser_Event
     {
         /// <summary>

@@ -5,10 +5,10 @@ namespace galbeTix
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Flag 0x10 hides this interface from browsers. It declares no InterfaceType, so it is dual
+    /// FHidden hides this interface from browsers. It declares no InterfaceType, so it is dual
     /// and its member order fixes the vtable slots. Reorder nothing here.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x10), Guid("13496B02-C412-436A-B4D5-621AB0C617D6")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("13496B02-C412-436A-B4D5-621AB0C617D6")]
     public interface dalnorenBrowser___v0
     {
         /// <summary>
@@ -61,11 +61,11 @@ namespace galbeTix
         [DispId(0x6003007C)]
         void OpenURL([In, Out, MarshalAs(UnmanagedType.BStr)] ref string sURL);
         /// <summary>
-        /// TypeLibFunc 0x400 hides this property from browsers. The element is marshalled as an
+        /// FNonBrowsable hides this property from browsers. The element is marshalled as an
         /// interface pointer.
         /// </summary>
         [DispId(0x68030057)]
-        IHTMLElement CurrentElement { [DispId(0x68030057), TypeLibFunc(0x400)] [return: MarshalAs(UnmanagedType.Interface)] get; [TypeLibFunc(0x400), DispId(0x68030057)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        IHTMLElement CurrentElement { [DispId(0x68030057), TypeLibFunc(TypeLibFuncFlags.FNonBrowsable)] [return: MarshalAs(UnmanagedType.Interface)] get; [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030057)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [DispId(0x68030056)]
         bool ShowRightClickClipboardmenu { [DispId(0x68030056)] get; [DispId(0x68030056)] [param: In] set; }
         [DispId(0x6003007D)]

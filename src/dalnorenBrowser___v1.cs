@@ -8,7 +8,7 @@ namespace galbeTix
     /// This is a second interface with members identical to the v0 interface but its own GUID. Keep
     /// the two in step, since casts select by GUID.
     /// </summary>
-    [ComImport, Guid("2CD5821C-3369-4C9E-9AB3-6B9E7DBC11BC"), TypeLibType((short) 0x10)]
+    [ComImport, Guid("2CD5821C-3369-4C9E-9AB3-6B9E7DBC11BC"), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface dalnorenBrowser___v1
     {
         /// <summary>
@@ -56,11 +56,11 @@ namespace galbeTix
         [DispId(0x6003007C)]
         void OpenURL([In, Out, MarshalAs(UnmanagedType.BStr)] ref string sURL);
         /// <summary>
-        /// The attribute order differs from the v0 interface, but the flags are the same: 0x400
-        /// makes it non-browsable.
+        /// The attribute order differs from the v0 interface, but the flag is the same:
+        /// FNonBrowsable.
         /// </summary>
         [DispId(0x68030057)]
-        IHTMLElement CurrentElement { [TypeLibFunc(0x400), DispId(0x68030057)] [return: MarshalAs(UnmanagedType.Interface)] get; [TypeLibFunc(0x400), DispId(0x68030057)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        IHTMLElement CurrentElement { [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030057)] [return: MarshalAs(UnmanagedType.Interface)] get; [TypeLibFunc(TypeLibFuncFlags.FNonBrowsable), DispId(0x68030057)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
         [DispId(0x68030056)]
         bool ShowRightClickClipboardmenu { [DispId(0x68030056)] get; [DispId(0x68030056)] [param: In] set; }
         [DispId(0x6003007D)]

@@ -106,7 +106,7 @@ namespace galbeTix
 	/// </summary>
 	[ComImport()]
 	[Guid("D13F71B9-A768-461F-AB47-C9687B900D10")]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[TypeLibType(4240)]
 	public interface __dalnorenBrowser
 	{
@@ -150,7 +150,7 @@ namespace galbeTix
 	/// </summary>
 	[ComEventInterface(typeof(__dalnorenBrowser), typeof(__dalnorenBrowser_EventProvider))]
 	[ComVisible(false)]
-	[TypeLibType(16)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface __dalnorenBrowser_Event
 	{
 		event __dalnorenBrowser_HTMLClickEventHandler HTMLClick;
