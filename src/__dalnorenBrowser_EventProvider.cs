@@ -17,20 +17,13 @@ namespace galbeTix
 
 
 		/// <summary>
-		/// Looks up the connection point for the event interface whose GUID is given below, and
-		/// starts an empty sink list.
+		/// Looks up the connection point for the event interface __dalnorenBrowser, and starts an
+		/// empty sink list.
 		/// </summary>
 		private void Init()
 		{
-			IConnectionPoint tmp = null;
-			Guid aGuid = new Guid(new byte[] 
-				{ 0xb9, 0x71, 0x3F, 0xd1, 
-				0x68, 0xa7, 
-				0x1F, 0x46, 
-				0xab, 0x47, 0xc9, 0x68, 0x7b, 0x90, 0x0D, 0x10 });
-			// {D13F71B9-A768-461F-AB47-C9687B900D10}
-			m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint) tmp;
+			Guid aGuid = typeof(__dalnorenBrowser).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out m_ConnectionPoint);
 			// Replaces any earlier list; Init runs only while m_ConnectionPoint is null, which is
 			// when the list is also null.
 			m_aEventSinkHelpers = new ArrayList();
